@@ -1,0 +1,41 @@
+using System.Xml.Serialization;
+namespace Welririx.Core.IsaDataCollector
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schema.vendor.example/ICM/1")]
+    public class ApplicationCommonTypeDataLocations : EntityBase<ApplicationCommonTypeDataLocations>
+    {
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        private System.Collections.Generic.List<string> itemsField;
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        private System.Collections.Generic.List<ItemsChoiceType> itemsElementNameField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("DataLocation", typeof(string), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("DataLocationAttribute", typeof(string), Order=0)]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
+        public virtual string[] Items {
+            get {
+                return this.itemsField.ToArray();
+            }
+            set {
+                this.itemsField = new System.Collections.Generic.List<string>(value);
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ItemsElementName", Order=1)]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public virtual ItemsChoiceType[] ItemsElementName {
+            get {
+                return this.itemsElementNameField.ToArray();
+            }
+            set {
+                this.itemsElementNameField = new System.Collections.Generic.List<ItemsChoiceType>(value);
+            }
+        }
+    }
+}
