@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using Welririx.Core.Data;
 
 namespace Welririx.Core.IsaDataCollector.CollectorSources
 {
@@ -10,7 +11,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
     /// <summary>
     /// SQLServerDatabase
     /// </summary>
-    public class SqlServerDatabase : CommonDatabaseServerType, IDatabaseType
+    public partial class SqlServerDatabase : CommonDatabaseServerType, IDatabaseType
     {
         /// <summary>
         /// Constructor.
@@ -29,7 +30,8 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
         {
             // Each getter catches its own failures and returns an empty string, so this object is
             // always built. Setting the four Specified flags to true makes the file and log
-            // elements appear in the XML even when their values are empty.
+            // elements appear in the XML even when their values are empty; the Oracle sections
+            // are empty and left out.
             return new DatabaseTypeDataBaseCommon()
             {
                 DataBaseType = GetDatabaseType(),
@@ -43,7 +45,15 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
                 DataBaseLogLocation = GetDataLogLocation(),
                 DataBaseLogLocationSpecified = true,
                 DataBaseLogSize = GetDataLogSize(),
-                DataBaseLogSizeSpecified = true
+                DataBaseLogSizeSpecified = true,
+                OracleInstance = GetOracleInstance(),
+                OracleInstanceSpecified = false,
+                INITora = GetInitOra(),
+                INIToraSpecified = false,
+                RedoLogs = GetRedoLogs(),
+                RedoLogsSpecified = false,
+                TableSpaceDefinitions = GetTableSpaceDefinitions(),
+                TableSpaceDefinitionsSpecified = false
             };
         }
 
