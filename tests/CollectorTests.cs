@@ -164,6 +164,7 @@ namespace Welririx.Tests {
             Assert.Null(WelririxUtilities.GetProvider("Unknown"));
         }
 
+        [QueryServiceProvider(PlatformVendor.SQLServer)]
         public abstract class UnservedQueryService : QueryService {
         }
 
@@ -185,7 +186,12 @@ namespace Welririx.Tests {
             Assert.True(table.IsSuccess && table.IsNoDataFound);
             Assert.Empty(dataSet.Tables[0].Rows);
 
-            Result rows = DataServices.ExecSQL(records, Sql, parameters, out IDataReader reader);
+            Result noRows = DataServices.ExecSQL(records, "SELECT * FROM sys.databases WHERE name = 'none'", null, out IDataReader reader);
+            using (reader) {
+                Assert.True(noRows.IsSuccess && noRows.IsNoDataFound);
+            }
+
+            Result rows = DataServices.ExecSQL(records, Sql, parameters, out reader);
             using (reader) {
                 Assert.True(rows.IsSuccess && !rows.IsNoDataFound && reader.Read());
                 Assert.Equal(8, reader.GetInt32(0));
