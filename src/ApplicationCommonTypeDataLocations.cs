@@ -20,10 +20,13 @@ namespace Welririx.Core.IsaDataCollector
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
         public virtual string[] Items {
             get {
+                if ((this.itemsField == null)) {
+                    this.itemsField = new System.Collections.Generic.List<string>();
+                }
                 return this.itemsField.ToArray();
             }
             set {
-                this.itemsField = new System.Collections.Generic.List<string>(value);
+                this.itemsField = (value == null) ? null : new System.Collections.Generic.List<string>(value);
             }
         }
         
@@ -31,10 +34,13 @@ namespace Welririx.Core.IsaDataCollector
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public virtual ItemsChoiceType[] ItemsElementName {
             get {
+                if ((this.itemsElementNameField == null)) {
+                    this.itemsElementNameField = new System.Collections.Generic.List<ItemsChoiceType>();
+                }
                 return this.itemsElementNameField.ToArray();
             }
             set {
-                this.itemsElementNameField = new System.Collections.Generic.List<ItemsChoiceType>(value);
+                this.itemsElementNameField = (value == null) ? null : new System.Collections.Generic.List<ItemsChoiceType>(value);
             }
         }
     }

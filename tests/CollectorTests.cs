@@ -37,8 +37,8 @@ namespace Welririx.Tests {
             Assert.Equal("/var/log/welririx/server.log", application.LogFiles.Single().LogPath);
             Assert.Equal("File", application.LogFiles.Single().LogType);
             Assert.Equal(new[] { CultureInfo.CurrentCulture.Name }, application.LanguagePacks);
-            Assert.Equal(new[] { "DataBase Name", "Records(SQLServer , Server=127.0.0.1;Database=isa_sqlserver;User ID=welririx;Password=welririx)",
-                "DataBase Name", "Archive(Oracle , Data Source=127.0.0.1:5432/isa_oracle;User Id=welririx;Password=welririx)" },
+            Assert.Equal(new[] { "DataBase Name", "Records(SQLServer , server=127.0.0.1;database=isa_sqlserver;user id=welririx)",
+                "DataBase Name", "Archive(Oracle , data source=127.0.0.1:5432/isa_oracle;user id=welririx)" },
                 application.DataLocations.Items);
             Assert.Equal(new[] { "Auto Login", "Runtime Flags", "Grid", "Max Records", "Applet Path", "Component Path",
                 "Runtime Flags Logs", "Batch Manager ServerSettings" }, application.ConfigurationSwitches.Select(s => s.Substring(0, s.IndexOf(" (")).Trim()));

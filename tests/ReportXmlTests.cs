@@ -26,6 +26,10 @@ namespace Welririx.Tests {
         [Fact]
         public void ReportSurvivesSerializeAndDeserialize() {
             AssertSameReport(product, Product.Deserialize(product.Serialize()));
+
+            ApplicationCommonType bare = ApplicationType.Deserialize(new ApplicationType().Serialize()).ApplicationCommon;
+            Assert.Empty(bare.DataLocations.Items);
+            Assert.Empty(bare.ProductKeys.Items);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Data.Common;
 using System.Globalization;
 using Welririx.Core.BatchManager;
 using Welririx.Core.ConfigurationNew.Derived.BatchManager;
@@ -163,7 +164,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
                 runtimeFlags.Append("Runtime Flags (Mode: " + runtimeFlagsElement.Mode.ToString() + NewLine);
                 runtimeFlags.Append("Automation Mode: " + runtimeFlagsElement.AutomationMode.ToString() + NewLine);
                 runtimeFlags.Append("Instance Pool Size: " + runtimeFlagsElement.InstancePoolSize + NewLine);
-                runtimeFlags.Append("Is Case Sensitive Enabled: " + runtimeFlagsElement.IsCaseInsensitiveEnabled + NewLine);
+                runtimeFlags.Append("Is Case Insensitive Enabled: " + runtimeFlagsElement.IsCaseInsensitiveEnabled + NewLine);
                 runtimeFlags.Append("Is Filters Enabled: " + runtimeFlagsElement.IsFiltersEnabled + NewLine);
                 runtimeFlags.Append("Keep Preferences: " + runtimeFlagsElement.KeepPreferences + NewLine);
                 runtimeFlags.Append("Path Type: " + runtimeFlagsElement.PathType + NewLine);
@@ -263,8 +264,11 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
                     itemsChoiceType.Add(ItemsChoiceType.DataLocation);
 
                     databaseItems.Add("DataBase Name");
-                    // The connection string goes into the report as is.
-                    databaseItems.Add(config.Name + "(" + config.Type + " , " + config.ConnectionString + ")");
+                    // The connection string goes into the report without its password.
+                    var connection = new DbConnectionStringBuilder { ConnectionString = config.ConnectionString };
+                    connection.Remove("Password");
+                    connection.Remove("Pwd");
+                    databaseItems.Add(config.Name + "(" + config.Type + " , " + connection.ConnectionString + ")");
                 }
 
                 retDataLocations.Items = databaseItems.ToArray();
