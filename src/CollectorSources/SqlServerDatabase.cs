@@ -77,7 +77,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
             }
             catch (Exception ex)
             {
-                var result = new Result(-1, (ResultSeverity)ResultSeverities.Error, ex);
+                new Result(-1, ResultSeverity.Error, ex);
             }
             return databaseServer;
         }
@@ -98,7 +98,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
             }
             catch (Exception ex)
             {
-                var result = new Result(-1, (ResultSeverity)ResultSeverities.Error, ex);
+                new Result(-1, ResultSeverity.Error, ex);
             }
             return dataBaseName;
         }
@@ -135,7 +135,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
             }
             catch (Exception ex)
             {
-                var result = new Result(-1, (ResultSeverity)ResultSeverities.Error, ex);
+                new Result(-1, ResultSeverity.Error, ex);
             }
 
             return output;
@@ -171,13 +171,12 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
         public string GetDataLogLocation()
         {
             string sqlStmt = QueryService.DataLogLocation;
-            // ExecuteQuery never returns null, so ToString cannot fail here.
-            string output = ExecuteQuery(sqlStmt).ToString();
+            string output = ExecuteQuery(sqlStmt);
             return output;
         }
 
         /// <summary>
-        /// GetDataLogize
+        /// GetDataLogSize
         /// </summary>
         /// <returns>Log Size string</returns>
         public string GetDataLogSize()
@@ -214,7 +213,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources
             }
             catch (Exception ex)
             {
-                var result1 = new Result(-1, (ResultSeverity)ResultSeverities.Error, ex);
+                new Result(-1, ResultSeverity.Error, ex);
             }
             return result;
         }

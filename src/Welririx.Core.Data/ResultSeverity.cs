@@ -3,11 +3,4 @@ namespace Welririx.Core.Data {
         Error,
         Severe
     }
-
-    /// <summary>
-    /// Older name of the severities; each value casts to the ResultSeverity of the same name.
-    /// </summary>
-    public enum ResultSeverities {
-        Error = ResultSeverity.Error
-    }
 }
