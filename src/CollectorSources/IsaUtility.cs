@@ -21,7 +21,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
         /// <summary>
         /// Separates fields inside a single switch entry, so each group reads as one line.
         /// </summary>
-        private const string NewLine = " | ";
+        private const string FieldSeparator = " | ";
         #endregion
 
         public IsaUtility(AssemblyReflector assemblyInfo) {
@@ -107,7 +107,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
         /// The data source is built but not used; the item always holds fixed text.
         /// </summary>
         public ApplicationDatabaseSpecificType GetApplicationDatabaseSpecific(ProviderConfigElement providerConfig) {
-            var datasSource = GetDataSource(providerConfig);
+            GetDataSource(providerConfig);
             ApplicationDatabaseSpecificType applicationDbType = new ApplicationDatabaseSpecificType();
 
             var item = new WelririxDatabaseType { Value = "Used Space:  Free Space: " };
@@ -151,33 +151,33 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
                 StringBuilder welririxCore = new StringBuilder();
 
                 GridConfigElement gridElement = ServerApplication.SysConfig.Config.Grid;
-                welririxCore.Append("Grid (Max Export Records: " + gridElement.MaxExportRecords + NewLine);
-                welririxCore.Append("Page Count: " + gridElement.PageCount + NewLine);
-                welririxCore.Append("Page Size: " + gridElement.PageSize + NewLine);
-                welririxCore.Append("Export File Name: " + gridElement.ExportFileName + NewLine);
-                welririxCore.Append("Max Sub Grid Size:  " + gridElement.MaxSubGridSize + NewLine);
+                welririxCore.Append("Grid (Max Export Records: " + gridElement.MaxExportRecords + FieldSeparator);
+                welririxCore.Append("Page Count: " + gridElement.PageCount + FieldSeparator);
+                welririxCore.Append("Page Size: " + gridElement.PageSize + FieldSeparator);
+                welririxCore.Append("Export File Name: " + gridElement.ExportFileName + FieldSeparator);
+                welririxCore.Append("Max Sub Grid Size:  " + gridElement.MaxSubGridSize + FieldSeparator);
                 welririxCore.Append("Max UnPaged: " + gridElement.MaxUnpaged + ")");
 
                 StringBuilder runtimeFlags = new StringBuilder();
 
                 RuntimeFlagsConfigElement runtimeFlagsElement = ServerApplication.SysConfig.Config.RuntimeFlags;
-                runtimeFlags.Append("Runtime Flags (Mode: " + runtimeFlagsElement.Mode.ToString() + NewLine);
-                runtimeFlags.Append("Automation Mode: " + runtimeFlagsElement.AutomationMode.ToString() + NewLine);
-                runtimeFlags.Append("Instance Pool Size: " + runtimeFlagsElement.InstancePoolSize + NewLine);
-                runtimeFlags.Append("Is Case Insensitive Enabled: " + runtimeFlagsElement.IsCaseInsensitiveEnabled + NewLine);
-                runtimeFlags.Append("Is Filters Enabled: " + runtimeFlagsElement.IsFiltersEnabled + NewLine);
-                runtimeFlags.Append("Keep Preferences: " + runtimeFlagsElement.KeepPreferences + NewLine);
-                runtimeFlags.Append("Path Type: " + runtimeFlagsElement.PathType + NewLine);
-                runtimeFlags.Append("Prepopulate Login Fields: " + runtimeFlagsElement.PrepopulateLoginFields + NewLine);
-                runtimeFlags.Append("Suppress All Formulas: " + runtimeFlagsElement.SuppressAllFormulas + NewLine);
-                runtimeFlags.Append("Log Queries to Database: " + runtimeFlagsElement.Log.LogQueriesToDatabase + NewLine);
+                runtimeFlags.Append("Runtime Flags (Mode: " + runtimeFlagsElement.Mode.ToString() + FieldSeparator);
+                runtimeFlags.Append("Automation Mode: " + runtimeFlagsElement.AutomationMode.ToString() + FieldSeparator);
+                runtimeFlags.Append("Instance Pool Size: " + runtimeFlagsElement.InstancePoolSize + FieldSeparator);
+                runtimeFlags.Append("Is Case Insensitive Enabled: " + runtimeFlagsElement.IsCaseInsensitiveEnabled + FieldSeparator);
+                runtimeFlags.Append("Is Filters Enabled: " + runtimeFlagsElement.IsFiltersEnabled + FieldSeparator);
+                runtimeFlags.Append("Keep Preferences: " + runtimeFlagsElement.KeepPreferences + FieldSeparator);
+                runtimeFlags.Append("Path Type: " + runtimeFlagsElement.PathType + FieldSeparator);
+                runtimeFlags.Append("Prepopulate Login Fields: " + runtimeFlagsElement.PrepopulateLoginFields + FieldSeparator);
+                runtimeFlags.Append("Suppress All Formulas: " + runtimeFlagsElement.SuppressAllFormulas + FieldSeparator);
+                runtimeFlags.Append("Log Queries to Database: " + runtimeFlagsElement.Log.LogQueriesToDatabase + FieldSeparator);
                 runtimeFlags.Append("Log Minimum Severity: " + runtimeFlagsElement.Log.MinimumSeverity + ")");
 
                 MaxRecordsConfigElement maxRecordsElement = ServerApplication.SysConfig.Config.MaxRecords;
                 StringBuilder maxRecords = new StringBuilder();
-                maxRecords.Append("Max Records (Max Batch Update Limit: " + maxRecordsElement.MaxBatchUpdateLimit + NewLine);
-                maxRecords.Append("Max Record Load: " + maxRecordsElement.MaxRecordLoad + NewLine);
-                maxRecords.Append("Max Serialize Count: " + maxRecordsElement.MaxSerializeCount + NewLine);
+                maxRecords.Append("Max Records (Max Batch Update Limit: " + maxRecordsElement.MaxBatchUpdateLimit + FieldSeparator);
+                maxRecords.Append("Max Record Load: " + maxRecordsElement.MaxRecordLoad + FieldSeparator);
+                maxRecords.Append("Max Serialize Count: " + maxRecordsElement.MaxSerializeCount + FieldSeparator);
                 maxRecords.Append("Max UnPaged Record Load: " + maxRecordsElement.MaxUnPagedRecordLoad + ")");
 
                 AutoLoginConfigElement autoLoginElement = ServerApplication.SysConfig.Config.AutoLogin;
@@ -186,27 +186,27 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
 
                 AppletsConfigElement appletsElement = ServerApplication.SysConfig.Config.Paths.Applets;
                 StringBuilder appletPath = new StringBuilder();
-                appletPath.Append("Applet Path (Root Path: " + appletsElement.RootPath + NewLine);
+                appletPath.Append("Applet Path (Root Path: " + appletsElement.RootPath + FieldSeparator);
                 appletPath.Append("Subdirectory: " + appletsElement.TargetFolder + ")");
 
                 ComponentsConfigElement componentElement = ServerApplication.SysConfig.Config.Paths.Components;
                 StringBuilder componentPath = new StringBuilder();
-                componentPath.Append("Component Path (Root Path: " + componentElement.RootPath + NewLine);
+                componentPath.Append("Component Path (Root Path: " + componentElement.RootPath + FieldSeparator);
                 componentPath.Append("Subdirectory: " + componentElement.TargetFolder + ")");
 
                 StringBuilder log = new StringBuilder();
                 LogConfigElement logElement = ServerApplication.SysConfig.Config.RuntimeFlags.Log;
-                log.Append("Runtime Flags Logs (Log Type: " + logElement.Destination.ToString() + NewLine);
+                log.Append("Runtime Flags Logs (Log Type: " + logElement.Destination.ToString() + FieldSeparator);
                 log.Append("Severity: " + logElement.MinimumSeverity.ToString() + ")");
 
                 // The direct cast throws InvalidCastException if the "batchmanager" section is
                 // some other type.
                 BatchManagerConfig batchManagerConfig = (BatchManagerConfig)ServerApplication.ConfigContext.GetConfig("batchmanager");
                 StringBuilder batchManager = new StringBuilder();
-                batchManager.Append("Batch Manager ServerSettings ( Provider Name: " + batchManagerConfig.Config.ServerSettings.Provider + NewLine);
-                batchManager.Append("Polling Interval: " + batchManagerConfig.Config.ServerSettings.PollingDelay + NewLine);
-                batchManager.Append("Number of Threads: " + batchManagerConfig.Config.ServerSettings.WorkersPerProcessor + NewLine);
-                batchManager.Append("TCP Port: " + batchManagerConfig.Config.ServerSettings.TcpPort + NewLine);
+                batchManager.Append("Batch Manager ServerSettings ( Provider Name: " + batchManagerConfig.Config.ServerSettings.Provider + FieldSeparator);
+                batchManager.Append("Polling Interval: " + batchManagerConfig.Config.ServerSettings.PollingDelay + FieldSeparator);
+                batchManager.Append("Number of Threads: " + batchManagerConfig.Config.ServerSettings.WorkersPerProcessor + FieldSeparator);
+                batchManager.Append("TCP Port: " + batchManagerConfig.Config.ServerSettings.TcpPort + FieldSeparator);
                 batchManager.Append("Number of Task Threads: " + batchManagerConfig.Config.ServerSettings.WorkersPerProcessorForGeneration + ")");
 
                 // Add order sets report order and differs from build order.
@@ -358,21 +358,18 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
         /// several providers shows up once per provider.
         /// </summary>
         public static string ApplicationProduct() {
-            string resolution = "";
+            string licenseNames = "";
 
             foreach (ProviderConfigElement providerConfig in ServerApplication.SysConfig.Config.Providers.Providers) {
                 IAccessUser loginUser = null;
 
                 try {
-                    DatabaseType databaseType = new DatabaseType();
                     loginUser = LoginUserForProvider(providerConfig.Name);
 
                     // If the login throws, the user stays null and this provider is only logged.
                     foreach (System.Collections.DictionaryEntry dictionaryEntry in loginUser.GetUserLicList()) {
-                        int key = (int)dictionaryEntry.Key;
-
-                        ILicenseStructure value = (ILicenseStructure)dictionaryEntry.Value;
-                        resolution += value.LicenseName + "| ";
+                        ILicenseStructure license = (ILicenseStructure)dictionaryEntry.Value;
+                        licenseNames += license.LicenseName + "| ";
                     }
 
                 } catch (Exception ex) {
@@ -385,7 +382,7 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
                 }
             }
 
-            return resolution;
+            return licenseNames;
         }
 
         #endregion
