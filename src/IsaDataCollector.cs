@@ -26,13 +26,13 @@ namespace Welririx.Core.IsaDataCollector
             // Only one source is registered here, so at most one definition is expected.
             dataCollector.RegisterCollector(new CollectorSources.ProductCollectorSource(this.CollectorOptions));
 
-            var extraDataDefinitions = dataCollector.Collect();
+            var dataDefinitions = dataCollector.Collect();
 
             // Transform to a Product
             Product product = null;
             // If several definitions come back, the last one wins. If none come back, null is
             // returned.
-            foreach (IDataDefinition dataDef in extraDataDefinitions)
+            foreach (IDataDefinition dataDef in dataDefinitions)
             {
                 // Throws InvalidCastException if a definition does not wrap a Product.
                 product = (Product)dataDef.GetObject();

@@ -22,9 +22,9 @@ namespace Welririx.Core.IsaDataCollector.CollectorSources {
             };
 
             //Gets Assembly Information from currently loaded assembly
-            var assembleyInfo = new AssemblyReflector(System.Reflection.Assembly.GetExecutingAssembly());
+            var assemblyInfo = new AssemblyReflector(System.Reflection.Assembly.GetExecutingAssembly());
 
-            var isaUtility = new IsaUtility(assembleyInfo);
+            var isaUtility = new IsaUtility(assemblyInfo);
 
             product.Application = isaUtility.GetApplicationType();
             product.ApplicationSpecified = true;
